@@ -11,7 +11,7 @@ namespace LexMobilis_Qwerty
         /// <summary>
         /// The live database is the sbrDatabase.sdf in the folder of the running executable.
         /// </summary>
-        static public string defaultDBDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+        static public string defaultDBDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
         /// <summary>
         /// Copies the live database into the backup folder and creates the folder if needed. Any

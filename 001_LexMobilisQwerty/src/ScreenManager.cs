@@ -75,7 +75,7 @@ namespace LexMobilis_Qwerty
                         p.EnableRaisingEvents = false;
                         string strWorkingDirectory =
                         Path.GetDirectoryName(
-                        Assembly.GetExecutingAssembly().GetName().CodeBase);
+                        Assembly.GetExecutingAssembly().Location);
                         // The tool is expected in a DocumentQuality subfolder of the folder this
                         // assembly runs from.
                         p.StartInfo.FileName = strWorkingDirectory + @"\DocumentQuality\DocumentQuality.exe";
@@ -86,7 +86,7 @@ namespace LexMobilis_Qwerty
                             resultingProcessNumber = (AppStateControl.GetInstance().CurrentProcessID + "_" + lexMobilisDataSet.TBLawSuitList[0].lsNumber + "_" + lexMobilisDataSet.TBLawSuitList[0].lsTitle);
                             
                         }
-                        p.StartInfo.Arguments = System.Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + @"\" + cyreVio.dradatixText.parseAndTruncateDirectoryName (resultingProcessNumber);
+                        p.StartInfo.Arguments = "\"" + System.Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + @"\" + cyreVio.dradatixText.parseAndTruncateDirectoryName (resultingProcessNumber) + "\"";
                         p.Start();
                         // This blocks the calling (UI) thread until the capture tool exits.
                         p.WaitForExit();

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LexMobilis.Utils;
+using Quavilor.LexMobilis.Utils;
 using System.Collections;
 
 

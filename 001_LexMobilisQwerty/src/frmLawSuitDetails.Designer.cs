@@ -32,7 +32,7 @@ namespace LexMobilis_Qwerty
          this.panel1 = new System.Windows.Forms.Panel();
          this.txtLsLocation = new System.Windows.Forms.TextBox();
          this.tbLawSuitListBindingSource = new System.Windows.Forms.BindingSource(this.components);
-         this.lexMobilisDataSet = new sbrDataBase.sbrDatabaseDataSet();
+         this.lexMobilisDataSet = new dradatixDataBase.dradatixDatabaseDataSet();
          this.txtLsTitle = new System.Windows.Forms.TextBox();
          this.txtLsNumber = new System.Windows.Forms.TextBox();
          this.lblLsLocation = new System.Windows.Forms.Label();
@@ -55,7 +55,7 @@ namespace LexMobilis_Qwerty
          this.mniCamera = new System.Windows.Forms.MenuItem();
          this.menuItem2 = new System.Windows.Forms.MenuItem();
          this.mniClose = new System.Windows.Forms.MenuItem();
-         this.tbLawSuitListTableAdapter = new sbrDataBase.sbrDatabaseDataSetTableAdapters.TBLawSuitListTableAdapter();
+         this.tbLawSuitListTableAdapter = new dradatixDataBase.dradatixDatabaseDataSetTableAdapters.TBLawSuitListTableAdapter();
          this.panel1.SuspendLayout();
          ((System.ComponentModel.ISupportInitialize)(this.tbLawSuitListBindingSource)).BeginInit();
          ((System.ComponentModel.ISupportInitialize)(this.lexMobilisDataSet)).BeginInit();
@@ -283,8 +283,8 @@ namespace LexMobilis_Qwerty
       private System.Windows.Forms.MenuItem mniCasesList;
       private System.Windows.Forms.MainMenu mainMenu1;
       private System.Windows.Forms.MenuItem mniGoto;
-      private sbrDataBase.sbrDatabaseDataSetTableAdapters.TBLawSuitListTableAdapter tbLawSuitListTableAdapter;
-      private sbrDataBase.sbrDatabaseDataSet lexMobilisDataSet;
+      private dradatixDataBase.dradatixDatabaseDataSetTableAdapters.TBLawSuitListTableAdapter tbLawSuitListTableAdapter;
+      private dradatixDataBase.dradatixDatabaseDataSet lexMobilisDataSet;
       private System.Windows.Forms.BindingSource tbLawSuitListBindingSource;
       private System.Windows.Forms.MenuItem mniCamera;
       private System.Windows.Forms.MenuItem menuItem2;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Microsoft.WindowsMobile.PocketOutlook;
 using System.IO;
 using System.Drawing;
-using sbrDataBase;
+using dradatixDataBase;
 
 namespace LexMobilis_Qwerty
 {
@@ -122,7 +122,7 @@ namespace LexMobilis_Qwerty
                     // loads the case as an existing one.
                     AppStateControl.GetInstance().CurrentProcessID = Convert.ToInt64(tbLawSuitListTableAdapter.LastIdentity());
                     System.IO.Directory.CreateDirectory(System.Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + @"\" +
-                        cyreVio.sbrText.parseAndTruncateDirectoryName(AppStateControl.GetInstance().CurrentProcessID + "_" + this.txtLsNumber.Text.Trim() + "_" + this.txtLsTitle.Text.Trim()));
+                        cyreVio.dradatixText.parseAndTruncateDirectoryName(AppStateControl.GetInstance().CurrentProcessID + "_" + this.txtLsNumber.Text.Trim() + "_" + this.txtLsTitle.Text.Trim()));
 
                     dataChanged = false;
                     // Forces Activated to reload the saved row and menu state.
@@ -150,7 +150,7 @@ namespace LexMobilis_Qwerty
                         this.txtLsLocation.Text.Trim(), this.txtLsSumary.Text.Trim(), AppStateControl.GetInstance().CurrentProcessID);
 
                     newProcessFolder = System.Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + @"\" +
-                        cyreVio.sbrText.parseAndTruncateDirectoryName(AppStateControl.GetInstance().CurrentProcessID + "_" + this.txtLsNumber.Text.Trim() + "_" + this.txtLsTitle.Text.Trim());
+                        cyreVio.dradatixText.parseAndTruncateDirectoryName(AppStateControl.GetInstance().CurrentProcessID + "_" + this.txtLsNumber.Text.Trim() + "_" + this.txtLsTitle.Text.Trim());
 
                     try
                     {
@@ -285,7 +285,7 @@ namespace LexMobilis_Qwerty
                     // follows the same "<id>_<number>_<title>" form.
                     if (string.IsNullOrEmpty(getCurrentProcessFullPath()))
                         System.IO.Directory.CreateDirectory(System.Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + @"\" +
-                            cyreVio.sbrText.parseAndTruncateDirectoryName(AppStateControl.GetInstance().CurrentProcessID + "_" + this.txtLsNumber.Text.Trim() + "_" + this.txtLsTitle.Text.Trim()));
+                            cyreVio.dradatixText.parseAndTruncateDirectoryName(AppStateControl.GetInstance().CurrentProcessID + "_" + this.txtLsNumber.Text.Trim() + "_" + this.txtLsTitle.Text.Trim()));
                 }
                 catch
                 {

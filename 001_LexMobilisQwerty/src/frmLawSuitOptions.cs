@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using sbrDataBase;
-using sbrDataBase.sbrDatabaseDataSetTableAdapters;
+using dradatixDataBase;
+using dradatixDataBase.dradatixDatabaseDataSetTableAdapters;
 using System.IO;
 using cyreVio;
 
@@ -36,7 +36,7 @@ namespace LexMobilis_Qwerty
         private CheckBox ckbNotes;
         private CheckBox ckbFiles;
         private TBLawSuitListTableAdapter tbLawSuitListTableAdapter;
-        private sbrDatabaseDataSet lexMobilisDataSet;
+        private dradatixDatabaseDataSet lexMobilisDataSet;
         private TBNoteListTableAdapter tbNoteListTableAdapter;
         private TBRoleListTableAdapter tbRoleListTableAdapter;
         private TBConfigTableAdapter tbConfigTableAdapter;
@@ -304,8 +304,8 @@ namespace LexMobilis_Qwerty
                             // The new ID comes first so getFullDirectoryPathByIDLawSuit can find
                             // the folder later. For example, ID 58, number "0001" and title
                             // "Title" give "58_0001_Title" before
-                            // sbrText.parseAndTruncateDirectoryName is applied.
-                            directoryPath = rootDirectoryPath + dirDivisorChar + sbrText.parseAndTruncateDirectoryName(lexMobilisDataSet.TBLawSuitList[0].IDLawSuit +
+                            // dradatixText.parseAndTruncateDirectoryName is applied.
+                            directoryPath = rootDirectoryPath + dirDivisorChar + dradatixText.parseAndTruncateDirectoryName(lexMobilisDataSet.TBLawSuitList[0].IDLawSuit +
                                             "_" + lexMobilisDataSet.TBLawSuitList[0].lsNumber + "_" + lexMobilisDataSet.TBLawSuitList[0].lsTitle);
 
                             Directory.CreateDirectory(directoryPath);
@@ -519,7 +519,7 @@ namespace LexMobilis_Qwerty
             this.ckbNotes = new CheckBox();
             this.ckbFiles = new CheckBox();
             this.tbLawSuitListTableAdapter = new TBLawSuitListTableAdapter();
-            this.lexMobilisDataSet = new sbrDatabaseDataSet();
+            this.lexMobilisDataSet = new dradatixDatabaseDataSet();
             this.tbNoteListTableAdapter = new TBNoteListTableAdapter();
             this.tbRoleListTableAdapter = new TBRoleListTableAdapter();
             this.tbConfigTableAdapter = new TBConfigTableAdapter();

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.WindowsMobile.PocketOutlook;
-using Quavilor.LexMobilis.DataBase;
+using dradatixDataBase;
 using Quavilor.LexMobilis.Utils;
 
 namespace LexMobilis_Qwerty

@@ -41,10 +41,10 @@ namespace Quavilor.LexMobilis.Utils
         //Locates the current folder of the application
         private static string GetAppPath()
         {
-            // CodeBase is the full path of this assembly, so companion programs are looked up next
-            // to it. For example, a CodeBase of \Program Files\App\Utils.dll gives \Program
+            // Location is the full path of this assembly, so companion programs are looked up next
+            // to it. For example, a Location of \Program Files\App\Utils.dll gives \Program
             // Files\App\.
-            string runningProgramFullPath = System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase;
+            string runningProgramFullPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
             return System.IO.Path.GetDirectoryName(runningProgramFullPath) + "\\";
         }
 

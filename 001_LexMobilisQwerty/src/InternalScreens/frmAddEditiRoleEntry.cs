@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.WindowsMobile.Forms;
 
 using Quavilor.LexMobilis.Utils;
 
@@ -254,13 +253,13 @@ namespace LexMobilis_Qwerty.InternalScreens
             // 
             // cb_roleList
             // 
-            this.cb_roleList.DataSource = this.lexMobilisDataSet;
-            this.cb_roleList.DisplayMember = "TBRoleTypeList.rtRole";
+            this.cb_roleList.DataSource = this.tbRoleTypeListBindingSource;
+            this.cb_roleList.DisplayMember = "rtRole";
             this.cb_roleList.Location = new System.Drawing.Point(10, 88);
             this.cb_roleList.Name = "cb_roleList";
             this.cb_roleList.Size = new System.Drawing.Size(220, 30);
             this.cb_roleList.TabIndex = 3;
-            this.cb_roleList.ValueMember = "TBRoleTypeList.rtRole";
+            this.cb_roleList.ValueMember = "rtRole";
             // 
             // tbRoleTypeListTableAdapter
             // 

@@ -45,13 +45,13 @@ namespace LexMobilis_Qwerty.InternalScreens
             this.menuItem8 = new System.Windows.Forms.MenuItem();
             this.mi_rm_Exit = new System.Windows.Forms.MenuItem();
             this.tbNoteListBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.lexMobilisDataSet = new sbrDataBase.sbrDatabaseDataSet();
+            this.lexMobilisDataSet = new dradatixDataBase.dradatixDatabaseDataSet();
             this.dg_NoteList = new System.Windows.Forms.DataGrid();
             this.dgts_Notes = new System.Windows.Forms.DataGridTableStyle();
             this.dataGridTextBoxColumn1 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dataGridTextBoxColumn2 = new System.Windows.Forms.DataGridTextBoxColumn();
             this.txt_Note = new System.Windows.Forms.TextBox();
-            this.tbNoteListTableAdapter = new sbrDataBase.sbrDatabaseDataSetTableAdapters.TBNoteListTableAdapter();
+            this.tbNoteListTableAdapter = new dradatixDataBase.dradatixDatabaseDataSetTableAdapters.TBNoteListTableAdapter();
             ((System.ComponentModel.ISupportInitialize)(this.tbNoteListBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lexMobilisDataSet)).BeginInit();
             this.SuspendLayout();
@@ -250,7 +250,7 @@ namespace LexMobilis_Qwerty.InternalScreens
         private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn1;
         private System.Windows.Forms.DataGridTextBoxColumn dataGridTextBoxColumn2;
         private System.Windows.Forms.BindingSource tbNoteListBindingSource;
-        private global::sbrDataBase.sbrDatabaseDataSet lexMobilisDataSet;
-        private global::sbrDataBase.sbrDatabaseDataSetTableAdapters.TBNoteListTableAdapter tbNoteListTableAdapter;
+        private global::dradatixDataBase.dradatixDatabaseDataSet lexMobilisDataSet;
+        private global::dradatixDataBase.dradatixDatabaseDataSetTableAdapters.TBNoteListTableAdapter tbNoteListTableAdapter;
     }
 }

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using LexMobilis_Qwerty.Utils;
+using Quavilor.LexMobilis.Utils;
 using cyreVio;
 
 namespace LexMobilis_Qwerty.InternalScreens
