@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using dradatixDataBase.dradatixDatabaseDataSetTableAdapters;
+using LexMobilis_Qwerty;
+using Microsoft.WindowsMobile.PocketOutlook;
+using Xunit;
+
+/// <summary>
+/// Runs every test on one UI thread with a message loop, as the program runs, on a fresh home
+/// (tests.runsettings) and database, and answers the modal boxes that a test opens.
+/// </summary>
+static class Ui
+{
+    private static readonly Control marshal;
+
+    /// <summary>The captions of the boxes answered during the last Run.</summary>
+    public static readonly List<string> Answered = new List<string>();
+
+    static Ui()
+    {
+        string home = Environment.GetEnvironmentVariable("HOME");
+        if (Directory.Exists(home))
+            Directory.Delete(home, true);
+        Directory.CreateDirectory(home);
+        BackupDB.defaultDBDir = home;
+        ManualResetEvent ready = new ManualResetEvent(false);
+        Control control = null;
+        Thread thread = new Thread(() =>
+        {
+            control = new Control();
+            control.CreateControl();
+            ready.Set();
+            Application.Run();
+        });
+        thread.IsBackground = true;
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        ready.WaitOne();
+        marshal = control;
+    }
+
+    public static Action<Form> Answer(DialogResult result)
+    {
+        return form => form.DialogResult = result;
+    }
+
+    /// <summary>Runs body on the UI thread; each modal box it opens gets the next answer.</summary>
+    public static void Run(Action body, params Action<Form>[] answers)
+    {
+        ExceptionDispatchInfo error = null;
+        Queue<Action<Form>> pending = new Queue<Action<Form>>(answers);
+        marshal.Invoke(new MethodInvoker(() =>
+        {
+            Answered.Clear();
+            AppStateControl.GetInstance().Reset();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (box == null)
+                    return;
+                Answered.Add(box.Text);
+                if (pending.Count > 0)
+                    pending.Dequeue()(box);
+                else
+                    box.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+            try
+            {
+                body();
+            }
+            catch (Exception e)
+            {
+                error = ExceptionDispatchInfo.Capture(e);
+            }
+            finally
+            {
+                timer.Dispose();
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    form.Hide();
+            }
+        }));
+        if (error != null)
+            error.Throw();
+        Assert.True(pending.Count == 0, "a box that the test answers was not shown; shown: " + string.Join(", ", Answered));
+    }
+
+    /// <summary>Lets the form's events (Load, Activated, TextChanged) run.</summary>
+    public static void Pump()
+    {
+        for (int i = 0; i < 5; i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+    }
+
+    public static object Call(object target, string method, params object[] args)
+    {
+        MethodInfo info = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+            .First(m => m.Name == method && m.GetParameters().Length == args.Length);
+        try
+        {
+            return info.Invoke(target, args);
+        }
+        catch (TargetInvocationException e)
+        {
+            ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            throw;
+        }
+    }
+
+    /// <summary>A menu click or another event handler of the form.</summary>
+    public static void Click(object form, string handler)
+    {
+        Call(form, handler, form, EventArgs.Empty);
+    }
+
+    public static T Field<T>(object target, string name)
+    {
+        return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+    }
+
+    public static Form Screen(ScreenManager.screenList screen)
+    {
+        return ((Form[])typeof(ScreenManager).GetField("screenListObjs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null))[(int)screen];
+    }
+
+    public static long NewCase(string number, string title)
+    {
+        TBLawSuitListTableAdapter adapter = new TBLawSuitListTableAdapter();
+        adapter.Insert(number, title, "Fórum Central", "Ementa");
+        long id = adapter.LastIdentity();
+        Directory.CreateDirectory(CaseFolder(id, number, title));
+        return id;
+    }
+
+    public static string CaseFolder(long id, string number, string title)
+    {
+        return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), cyreVio.dradatixText.parseAndTruncateDirectoryName(id + "_" + number + "_" + title));
+    }
+
+    public static long NewContact(string firstName, string lastName)
+    {
+        Contact contact = Quavilor.LexMobilis.Utils.Utils.ListContacts().AddNew();
+        contact.FirstName = firstName;
+        contact.LastName = lastName;
+        contact.Update();
+        return long.Parse(contact.ItemId.ToString());
+    }
+}
