@@ -275,11 +275,8 @@ namespace LexMobilis_Qwerty
 			this.txtSubject.Text = frm.getCurrentProcessSubject();
 			
 			this.dtpStartDate.Value = DateTime.Now;
-			this.dtpEndDate.Value = DateTime.Now;
+			this.dtpEndDate.Value = DateTime.Now.AddHours(1);
 			this.dtpStartTime.Value = DateTime.Now;
-			// After 23:00 the added hour wraps the time into the next morning while dtpEndDate
-			// stays on today. The end then falls before the start, and confirming fails until the
-			// user edits it.
 			this.dtpEndTime.Value = DateTime.Now.AddHours(1);
 			// Defaults are "15 Minutos", "Uma Vez", "Ocupado" and "Normal", chosen by the item
 			// order set in InitializeComponent. Reordering those items changes these defaults.
