@@ -69,7 +69,10 @@ namespace Microsoft.WindowsMobile.PocketOutlook
             fields.SetAttributeValue("ItemId", id);
             doc.Root.Add(fields);
             Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
-            doc.Save(FilePath);
+            using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(FilePath, new System.Xml.XmlWriterSettings { Indent = true, NewLineHandling = System.Xml.NewLineHandling.Entitize }))
+            {
+                doc.Save(writer);
+            }
         }
 
         internal static string Text(XElement e, string name)

@@ -1,0 +1,137 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using dradatixDataBase.dradatixDatabaseDataSetTableAdapters;
+using LexMobilis_Qwerty;
+using LexMobilis_Qwerty.InternalScreens;
+using Xunit;
+
+public class PartyTests
+{
+    private static string[] Names(ListView list)
+    {
+        return list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+    }
+
+    [Fact]
+    public void PartiesShowNameAndRoleDropTheContactsThatAreGoneAndCanBeRemoved()
+    {
+        long id = Ui.NewCase("P-1", "Envolvidos");
+        long alive = Ui.NewContact("Joana", "Presente");
+        TBRoleListTableAdapter roles = new TBRoleListTableAdapter();
+        roles.Insert(alive, id, 1);
+        roles.Insert(99999, id, 2);
+        Ui.Run(() =>
+        {
+            AppStateControl.GetInstance().CurrentProcessID = id;
+            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.INVOLVED_SCREEN);
+            frmInvolved involved = (frmInvolved)Ui.Screen(ScreenManager.screenList.INVOLVED_SCREEN);
+            Ui.Click(involved, "frmInvolved_Activated");
+            DataTable grid = Ui.Field<DataTable>(involved, "dataTb_involvedGrid");
+            Assert.Equal(new object[] { "Joana Presente", "Cliente" }, grid.Rows.Cast<DataRow>().Single().ItemArray);
+            Assert.Equal(0, roles.ExistContactInLawsuit(99999, id));
+
+            Ui.Field<DataGrid>(involved, "dg_involvedList").CurrentRowIndex = 0;
+            Ui.Click(involved, "mi_lm_Remove_Click");
+            Assert.Equal(0, grid.Rows.Count);
+        }, Ui.Answer(DialogResult.Yes));
+        Assert.Equal(0, roles.ExistContactInLawsuit(alive, id));
+    }
+
+    [Fact]
+    public void AddingThenEditingAPartySavesOneRowWithTheChosenRole()
+    {
+        long id = Ui.NewCase("P-2", "Papel");
+        long contact = Ui.NewContact("Bruno", "Lima");
+        TBRoleListTableAdapter roles = new TBRoleListTableAdapter();
+        Ui.Run(() =>
+        {
+            AppStateControl.GetInstance().CurrentProcessID = id;
+            frmAddEditiRoleEntry add = new frmAddEditiRoleEntry();
+            add.Show();
+            TextBox contactBox = Ui.Field<TextBox>(add, "tb_roleContact");
+            Ui.Call(add, "tb_roleContact_KeyPress", contactBox, new KeyPressEventArgs('\r'));
+            Assert.True(Ui.Screen(ScreenManager.screenList.CONTACTS_SCREEN).Visible);
+
+            AppStateControl.GetInstance().CurrentContactID = contact;
+            Ui.Click(add, "frmAddEditiRoleEntry_Activated");
+            Assert.Equal("Bruno Lima", contactBox.Text);
+            ComboBox combo = Ui.Field<ComboBox>(add, "cb_roleList");
+            Assert.Equal("Cliente", ((DataRowView)combo.Items[0])["rtRole"]);
+            combo.SelectedIndex = 3;
+            Ui.Click(add, "mi_confirm_Click");
+            Assert.Equal(4L, roles.GetRoleTypeIDByOutlookContact(contact, id));
+            Assert.Equal(-1, AppStateControl.GetInstance().CurrentContactID);
+
+            AppStateControl.GetInstance().CurrentContactID = contact;
+            frmAddEditiRoleEntry edit = new frmAddEditiRoleEntry();
+            edit.Show();
+            ComboBox editCombo = Ui.Field<ComboBox>(edit, "cb_roleList");
+            Assert.Equal(3, editCombo.SelectedIndex);
+            editCombo.SelectedIndex = 1;
+            Ui.Click(edit, "mi_confirm_Click");
+        });
+        Assert.Equal(2L, roles.GetRoleTypeIDByOutlookContact(contact, id));
+        Assert.Equal(1, roles.ExistContactInLawsuit(contact, id));
+    }
+
+    [Fact]
+    public void ContactPickerSearchesSelectsAndCreatesContacts()
+    {
+        long carla = Ui.NewContact("Carla", "Pereira Zeta");
+        Ui.Run(() =>
+        {
+            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.CONTACTS_SCREEN);
+            frmContactList picker = (frmContactList)Ui.Screen(ScreenManager.screenList.CONTACTS_SCREEN);
+            Ui.Field<TextBox>(picker, "txtSearch").Text = "pereira ZETA";
+            ListView list = Ui.Field<ListView>(picker, "lsvContacts");
+            Assert.Equal(new[] { "Carla Pereira Zeta" }, Names(list));
+            list.Items[0].Focused = true;
+            Ui.Click(picker, "menuItem3_Click");
+            Assert.Equal(carla, AppStateControl.GetInstance().CurrentContactID);
+            Assert.False(picker.Visible);
+
+            Ui.Click(picker, "menuItem4_Click");
+            long created = AppStateControl.GetInstance().CurrentContactID;
+            Assert.Equal("Davi Nunes", cyreVio.dradatixText.getContactNameByID(Quavilor.LexMobilis.Utils.Utils.ListContacts(), created));
+        }, card =>
+        {
+            card.Controls["FirstName"].Text = "Davi";
+            card.Controls["LastName"].Text = "Nunes";
+            card.DialogResult = DialogResult.OK;
+        });
+    }
+
+    [Fact]
+    public void ClientListShowsOnlyClientsAndLeadsToTheirCases()
+    {
+        long client = Ui.NewContact("Elisa", "Xavier");
+        long notClient = Ui.NewContact("Fabio", "Xavier");
+        long id = Ui.NewCase("K-1", "Do Cliente");
+        TBRoleListTableAdapter roles = new TBRoleListTableAdapter();
+        roles.Insert(client, id, 1);
+        roles.Insert(notClient, id, 2);
+        Ui.Run(() =>
+        {
+            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.CLIENT_LIST_SCREEN);
+            Form clients = Ui.Screen(ScreenManager.screenList.CLIENT_LIST_SCREEN);
+            Ui.Field<TextBox>(clients, "txtSearch").Text = "xavier";
+            ListView list = Ui.Field<ListView>(clients, "lsvClients");
+            Assert.Equal(new[] { "Elisa Xavier" }, Names(list));
+            list.Items[0].Selected = true;
+
+            Ui.Click(clients, "menuItem2_Click");
+            Ui.Click(clients, "menuItem3_Click");
+            Assert.Equal(client, AppStateControl.GetInstance().CurrentClientID);
+            Assert.True(Ui.Screen(ScreenManager.screenList.PROCESS_LIST_SCREEN).Visible);
+
+            Ui.Click(clients, "menuItem1_Click");
+            Assert.Equal(-1, AppStateControl.GetInstance().CurrentProcessID);
+            Assert.True(Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN).Visible);
+
+            Ui.Click(clients, "menuItem4_Click");
+            Assert.Equal(-1, AppStateControl.GetInstance().CurrentClientID);
+        }, Ui.Answer(DialogResult.Cancel));
+        Assert.Equal(new[] { "Contato" }, Ui.Answered);
+    }
+}
