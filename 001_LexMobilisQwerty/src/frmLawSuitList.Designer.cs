@@ -197,7 +197,7 @@ namespace LexMobilis_Qwerty
             // dtgCasesList
             // 
             this.dtgCasesList.BackgroundColor = System.Drawing.Color.FromArgb(((int)(128)), ((int)(128)), ((int)(128)));
-            this.dtgCasesList.DataSource = this.viewLawSuitListBindingSource;
+            this.dtgCasesList.DataSource = this.lexMobilisDataSet.ViewLawSuitList;
             this.dtgCasesList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgCasesList.Location = new System.Drawing.Point(0, 0);
             this.dtgCasesList.Name = "dtgCasesList";

@@ -156,7 +156,7 @@ namespace LexMobilis_Qwerty.InternalScreens
             // dg_NoteList
             // 
             this.dg_NoteList.BackgroundColor = System.Drawing.Color.FromArgb(128, 128, 128);
-            this.dg_NoteList.DataSource = this.tbNoteListBindingSource;
+            this.dg_NoteList.DataSource = this.lexMobilisDataSet.TBNoteList;
             this.dg_NoteList.Dock = System.Windows.Forms.DockStyle.Top;
             this.dg_NoteList.Location = new System.Drawing.Point(0, 0);
             this.dg_NoteList.Name = "dg_NoteList";
