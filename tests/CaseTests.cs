@@ -52,7 +52,10 @@ public class CaseTests
             Assert.Equal("Lista de Processos do Cliente", list.Text);
             Assert.Equal(new[] { beta }, ListedCases(list));
 
-            Ui.Field<DataGrid>(list, "dtgCasesList").CurrentRowIndex = 0;
+            Ui.Field<TextBox>(list, "txtSearch").Focus();
+            Ui.Call(list, "frmLawSuitList_KeyDown", list, new KeyEventArgs(Keys.Down));
+            Ui.Pump();
+            Assert.True(Ui.Field<MenuItem>(list, "mniViewCase").Enabled);
             Ui.Click(list, "mniViewCase_Click");
             Assert.Equal(beta, AppStateControl.GetInstance().CurrentProcessID);
             Assert.True(Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN).Visible);

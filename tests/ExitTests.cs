@@ -37,7 +37,7 @@ public class ExitTests
             Assert.True(Ui.Screen(ScreenManager.screenList.PROCESS_LIST_SCREEN).Visible);
 
             frmSplashScreen.exitApplication(true);
-            Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f.Visible));
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Visible);
         }, Ui.Answer(DialogResult.No), Ui.Answer(DialogResult.Yes));
         Assert.Equal(File.ReadAllBytes(Path.Combine(BackupDB.defaultDBDir, "sbrDatabase.sdf")), File.ReadAllBytes(Backup));
     }

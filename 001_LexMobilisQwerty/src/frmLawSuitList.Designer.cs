@@ -204,9 +204,9 @@ namespace LexMobilis_Qwerty
             this.dtgCasesList.Size = new System.Drawing.Size(320, 145);
             this.dtgCasesList.TabIndex = 3;
             this.dtgCasesList.TableStyles.Add(this.dtgCasesListDataGridTableStyle);
-            this.dtgCasesList.LostFocus += new System.EventHandler(this.dtgCasesList_LostFocus);
+            this.dtgCasesList.Leave += new System.EventHandler(this.dtgCasesList_LostFocus);
             this.dtgCasesList.CurrentCellChanged += new System.EventHandler(this.dtgCasesList_CurrentCellChanged);
-            this.dtgCasesList.GotFocus += new System.EventHandler(this.dtgCasesList_GotFocus);
+            this.dtgCasesList.Enter += new System.EventHandler(this.dtgCasesList_GotFocus);
             // 
             // lexMobilisDataSet
             // 

@@ -181,7 +181,7 @@ namespace LexMobilis_Qwerty
                         txtFocus.Focus();
                     }
                 }
-                else if (dtgCasesList.Focused)
+                else if (dtgCasesList.ContainsFocus)
                 { 
                     // Move focus to textbox
                     CurrencyManager currencyManager1 = (CurrencyManager)this.dtgCasesList.BindingContext[this.dtgCasesList.DataSource];
@@ -207,7 +207,7 @@ namespace LexMobilis_Qwerty
                     // grid's last row, so Up from the search box wraps to the bottom of the list.
                     txtFocus2.Focus();
                 }
-                else if (dtgCasesList.Focused && dtgCasesList.CurrentRowIndex == 0)
+                else if (dtgCasesList.ContainsFocus && dtgCasesList.CurrentRowIndex == 0)
                 {
                     // Move focus to textbox
                     if (dtgCasesList.CurrentRowIndex != -1)
@@ -229,7 +229,7 @@ namespace LexMobilis_Qwerty
                     }
                     
                 }
-                else if (dtgCasesList.Focused)
+                else if (dtgCasesList.ContainsFocus)
                 {
                     showLawSuitDetails();
                 }
