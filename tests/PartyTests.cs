@@ -58,20 +58,24 @@ public class PartyTests
             Assert.Equal("Bruno Lima", contactBox.Text);
             ComboBox combo = Ui.Field<ComboBox>(add, "cb_roleList");
             Assert.Equal("Cliente", ((DataRowView)combo.Items[0])["rtRole"]);
-            combo.SelectedIndex = 3;
             Ui.Click(add, "mi_confirm_Click");
-            Assert.Equal(4L, roles.GetRoleTypeIDByOutlookContact(contact, id));
+            Assert.Equal(1L, roles.GetRoleTypeIDByOutlookContact(contact, id));
             Assert.Equal(-1, AppStateControl.GetInstance().CurrentContactID);
 
             AppStateControl.GetInstance().CurrentContactID = contact;
             frmAddEditiRoleEntry edit = new frmAddEditiRoleEntry();
             edit.Show();
             ComboBox editCombo = Ui.Field<ComboBox>(edit, "cb_roleList");
-            Assert.Equal(3, editCombo.SelectedIndex);
-            editCombo.SelectedIndex = 1;
+            Assert.Equal(0, editCombo.SelectedIndex);
+            editCombo.SelectedIndex = 3;
             Ui.Click(edit, "mi_confirm_Click");
+
+            AppStateControl.GetInstance().CurrentContactID = contact;
+            frmAddEditiRoleEntry again = new frmAddEditiRoleEntry();
+            again.Show();
+            Assert.Equal(3, Ui.Field<ComboBox>(again, "cb_roleList").SelectedIndex);
         });
-        Assert.Equal(2L, roles.GetRoleTypeIDByOutlookContact(contact, id));
+        Assert.Equal(4L, roles.GetRoleTypeIDByOutlookContact(contact, id));
         Assert.Equal(1, roles.ExistContactInLawsuit(contact, id));
     }
 

@@ -57,6 +57,8 @@ namespace LexMobilis_Qwerty.InternalScreens
         {
             // The role types must be loaded before the index search below walks the same table.
             this.tbRoleTypeListTableAdapter.Fill(this.lexMobilisDataSet.TBRoleTypeList);
+            // The combo follows the binding's position after the fill, as Mono's ComboBox does not.
+            this.cb_roleList.SelectedIndex = this.tbRoleTypeListBindingSource.Position;
             if(AppStateControl.GetInstance().CurrentContactID != -1){
 
                 int selectedIndex = 0;
