@@ -43,16 +43,19 @@ public class CaseTests
             Assert.Contains(alfa, ListedCases(list));
             Assert.Contains(beta, ListedCases(list));
 
-            Ui.Field<TextBox>(list, "txtSearch").Text = "ação beta";
+            TextBox search = Ui.Field<TextBox>(list, "txtSearch");
+            search.Focus();
+            search.Text = "ação beta";
             Assert.Equal(new[] { beta }, ListedCases(list));
-            Ui.Field<TextBox>(list, "txtSearch").Text = "";
+            Assert.True(search.Focused);
+            search.Text = "";
 
             AppStateControl.GetInstance().CurrentClientID = client;
             Ui.Click(list, "frmLawSuitList_Activated");
             Assert.Equal("Lista de Processos do Cliente", list.Text);
             Assert.Equal(new[] { beta }, ListedCases(list));
 
-            Ui.Field<TextBox>(list, "txtSearch").Focus();
+            search.Focus();
             Ui.Call(list, "frmLawSuitList_KeyDown", list, new KeyEventArgs(Keys.Down));
             Ui.Pump();
             Assert.True(Ui.Field<MenuItem>(list, "mniViewCase").Enabled);

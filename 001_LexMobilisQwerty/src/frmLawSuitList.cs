@@ -246,6 +246,10 @@ namespace LexMobilis_Qwerty
             {
                 searchGeneralLawSuitList(txtSearch.Text);
             }
+            // Mono's DataGrid moves the focus into its cell editor when its rows change, so the
+            // search box takes it back for the next key.
+            txtSearch.Focus();
+            txtSearch.SelectionStart = txtSearch.Text.Length;
         }
 
         private void dtgCasesList_CurrentCellChanged(object sender, EventArgs e)
