@@ -184,7 +184,7 @@ public class CaseTests
     public void FilesAndCameraStartTheHandsetProgramsWithTheCaseFolder()
     {
         long id = Ui.NewCase("F-1", "Arquivos");
-        string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
+        string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "standin.log");
         Environment.SetEnvironmentVariable("HANDSET_STANDIN_LOG", log);
         string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\" + id + "_F-1_Arquivos";
         Ui.Run(() =>
