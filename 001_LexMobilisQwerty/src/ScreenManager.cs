@@ -96,6 +96,8 @@ namespace LexMobilis_Qwerty
                         // A null slot (e.g. LAST_SCREEN_NULL) throws here. The catch below reports
                         // it and returns true.
                         screenListObjs[(int)screenToShow].Show();
+                        // Show alone does not bring a screen that is already open to the front.
+                        screenListObjs[(int)screenToShow].Activate();
                         this.currentScreen = screenToShow;
                         break;
                 }

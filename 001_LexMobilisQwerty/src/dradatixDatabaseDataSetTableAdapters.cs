@@ -22,12 +22,23 @@ namespace dradatixDataBase.dradatixDatabaseDataSetTableAdapters
 
         protected int Fill(DataTable table, string sql, params object[] values)
         {
-            if (ClearBeforeFill)
-                table.Clear();
-            using (SqliteConnection connection = dradatixDataBaseManager.Open())
-            using (SqliteCommand command = Command(connection, sql, values))
+            // A grid bound to a table without a new-row line keeps that line while rows come in:
+            // Mono's DataGrid fails when the first row reaches a grid that has none.
+            bool allowNew = table.DefaultView.AllowNew;
+            table.DefaultView.AllowNew = true;
+            try
             {
-                return new SqliteDataAdapter(command).Fill(table);
+                if (ClearBeforeFill)
+                    table.Clear();
+                using (SqliteConnection connection = dradatixDataBaseManager.Open())
+                using (SqliteCommand command = Command(connection, sql, values))
+                {
+                    return new SqliteDataAdapter(command).Fill(table);
+                }
+            }
+            finally
+            {
+                table.DefaultView.AllowNew = allowNew;
             }
         }
 

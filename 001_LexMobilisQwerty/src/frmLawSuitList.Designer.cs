@@ -198,6 +198,7 @@ namespace LexMobilis_Qwerty
             // 
             this.dtgCasesList.BackgroundColor = System.Drawing.Color.FromArgb(((int)(128)), ((int)(128)), ((int)(128)));
             this.dtgCasesList.DataSource = this.lexMobilisDataSet.ViewLawSuitList;
+            this.dtgCasesList.AllowSorting = false;
             this.dtgCasesList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgCasesList.Location = new System.Drawing.Point(0, 0);
             this.dtgCasesList.Name = "dtgCasesList";
@@ -219,6 +220,7 @@ namespace LexMobilis_Qwerty
             this.dtgCasesListDataGridTableStyle.GridColumnStyles.Add(dataGridTextBoxColumn2);
             this.dtgCasesListDataGridTableStyle.GridColumnStyles.Add(dataGridTextBoxColumn1);
             this.dtgCasesListDataGridTableStyle.MappingName = "ViewLawSuitList";
+            this.dtgCasesListDataGridTableStyle.ReadOnly = true;
             // 
             // dataGridTextBoxColumn2
             // 

@@ -11,6 +11,8 @@ namespace LexMobilis_Qwerty
         public frmLawSuitList()
         {
             InitializeComponent();
+            // The grid has no new-row line, as on the handset.
+            lexMobilisDataSet.ViewLawSuitList.DefaultView.AllowNew = false;
         }
 
         private void searchClientLawSuitList(String text)
@@ -167,7 +169,7 @@ namespace LexMobilis_Qwerty
                     // Leaving the search box with Down only enters the grid when it has a current
                     // row. Otherwise focus goes to txtFocus, whose GotFocus handler sends it
                     // straight back to the search box.
-                    if (dtgCasesList.CurrentRowIndex != -1)
+                    if (dtgCasesList.CurrentRowIndex != -1 && lexMobilisDataSet.ViewLawSuitList.Rows.Count > 0)
                     {
                         dtgCasesList.Focus();
                         // The old row is unselected before jumping to row 0, so only one row stays
@@ -222,7 +224,7 @@ namespace LexMobilis_Qwerty
                 if (txtSearch.Focused)
                 {
                     dtgCasesList.Focus();
-                    if (dtgCasesList.CurrentRowIndex != -1)
+                    if (dtgCasesList.CurrentRowIndex != -1 && lexMobilisDataSet.ViewLawSuitList.Rows.Count > 0)
                     {
                         dtgCasesList.CurrentRowIndex = 0;
                         dtgCasesList.Select(0);
@@ -263,7 +265,8 @@ namespace LexMobilis_Qwerty
 
         private void dtgCasesList_GotFocus(object sender, EventArgs e)
         {
-            if (dtgCasesList.CurrentRowIndex != -1)
+            // Mono's grid reports row 0 when it has no rows.
+            if (dtgCasesList.CurrentRowIndex != -1 && lexMobilisDataSet.ViewLawSuitList.Rows.Count > 0)
             {
                 mniViewCase.Enabled = true;
                 mniDeleteCase.Enabled = true;
@@ -298,7 +301,7 @@ namespace LexMobilis_Qwerty
         {
             CurrencyManager currencyManager1 = (CurrencyManager)this.dtgCasesList.BindingContext[this.dtgCasesList.DataSource];
             
-            if (dtgCasesList.CurrentRowIndex != -1)
+            if (dtgCasesList.CurrentRowIndex != -1 && lexMobilisDataSet.ViewLawSuitList.Rows.Count > 0)
             {            
                 dtgCasesList.Focus();
 
@@ -327,7 +330,9 @@ namespace LexMobilis_Qwerty
 
         private void mniRestoreBackup_Click(object sender, EventArgs e)
         {
-            BackupDB.restoreSdfDbFile(true, true);
+            // The list stays active behind the message boxes, so it is reloaded here.
+            if (BackupDB.restoreSdfDbFile(true, true))
+                frmLawSuitList_Activated(sender, e);
         }         
         #endregion
 

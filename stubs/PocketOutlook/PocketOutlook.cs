@@ -253,7 +253,10 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 
         public string Location { get; set; }
 
-        public DateTime Start { get; set; }
+        private DateTime start;
+
+        /// <summary>Moving the start keeps the appointment's length, as the handset's calendar does.</summary>
+        public DateTime Start { get { return start; } set { End = value + (End - start); start = value; } }
 
         public DateTime End { get; set; }
 

@@ -157,6 +157,7 @@ namespace LexMobilis_Qwerty.InternalScreens {
             // 
             // dg_involvedList
             // 
+            this.dg_involvedList.AllowSorting = false;
             this.dg_involvedList.BackgroundColor = System.Drawing.Color.Gray;
             this.dg_involvedList.DataSource = this.dataTb_involvedGrid;
             this.dg_involvedList.Location = new System.Drawing.Point(0, 0);
@@ -171,6 +172,7 @@ namespace LexMobilis_Qwerty.InternalScreens {
             this.dg_ts_involvedList.GridColumnStyles.Add(this.dg_tb_columnName);
             this.dg_ts_involvedList.GridColumnStyles.Add(this.dg_tb_columnRole);
             this.dg_ts_involvedList.MappingName = "dataTb_involvedGrid";
+            this.dg_ts_involvedList.ReadOnly = true;
             // 
             // dg_tb_columnName
             // 

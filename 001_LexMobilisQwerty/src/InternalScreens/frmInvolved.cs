@@ -13,6 +13,8 @@ namespace LexMobilis_Qwerty.InternalScreens
 
 		public frmInvolved() {
 			InitializeComponent();
+			// The grid has no new-row line, as on the handset.
+			this.dataTb_involvedGrid.DefaultView.AllowNew = false;
 		}
 
 		/// <summary>
@@ -51,7 +53,11 @@ namespace LexMobilis_Qwerty.InternalScreens
 				if (!this.mi_lm_Remove.Enabled)
 					this.mi_lm_Remove.Enabled = true;
 
-				foreach (dradatixDatabaseDataSet.ViewRoleListRow roleList in this.lexMobilisDataSet.ViewRoleList) {
+				// The new-row line is kept while rows come in (see TableAdapterBase.Fill).
+				this.dataTb_involvedGrid.DefaultView.AllowNew = true;
+				// A copy of the rows is walked, so that a gone contact's row can leave the table
+				// as it leaves the grid, and both stay row for row.
+				foreach (dradatixDatabaseDataSet.ViewRoleListRow roleList in this.lexMobilisDataSet.ViewRoleList.Select()) {
 					/* Searches for a contact with proper ID on Outlook and returns their name */
 					contactNameAux = dradatixText.getContactNameByID(outlookContacts, (long)roleList.ItemArray[0]);
 					// A null name is the only sign that the contact no longer exists; such entries
@@ -65,10 +71,12 @@ namespace LexMobilis_Qwerty.InternalScreens
 						} catch (Exception exp) {
 							Messages.showMessageBox(exp.Message, "DB Error");
 						}
+						this.lexMobilisDataSet.ViewRoleList.Rows.Remove(roleList);
 						continue; /* do not add this user */
 					}
 					dataTb_involvedGrid.Rows.Add(new object[] { contactNameAux, roleList.ItemArray[1].ToString() });
 				}
+				this.dataTb_involvedGrid.DefaultView.AllowNew = false;
 			}
 
 			System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -121,8 +129,9 @@ namespace LexMobilis_Qwerty.InternalScreens
 				return;
 			}
 
-			// The grid row is removed only after the database delete succeeded; on failure the
-			// entry stays visible.
+			// The grid row and its table row are removed only after the database delete
+			// succeeded; on failure the entry stays visible.
+			this.lexMobilisDataSet.ViewRoleList.Rows.RemoveAt(this.dg_involvedList.CurrentRowIndex);
 			this.dataTb_involvedGrid.Rows.RemoveAt(this.dg_involvedList.CurrentRowIndex);
 			if (this.dataTb_involvedGrid.Rows.Count == 0) {
 				this.mi_lm_Edit.Enabled = this.mi_lm_Remove.Enabled = false;

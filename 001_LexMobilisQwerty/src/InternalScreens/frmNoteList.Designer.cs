@@ -155,6 +155,7 @@ namespace LexMobilis_Qwerty.InternalScreens
             // 
             // dg_NoteList
             // 
+            this.dg_NoteList.AllowSorting = false;
             this.dg_NoteList.BackgroundColor = System.Drawing.Color.FromArgb(128, 128, 128);
             this.dg_NoteList.DataSource = this.lexMobilisDataSet.TBNoteList;
             this.dg_NoteList.Dock = System.Windows.Forms.DockStyle.Top;
@@ -173,6 +174,7 @@ namespace LexMobilis_Qwerty.InternalScreens
             this.dgts_Notes.GridColumnStyles.Add(this.dataGridTextBoxColumn1);
             this.dgts_Notes.GridColumnStyles.Add(this.dataGridTextBoxColumn2);
             this.dgts_Notes.MappingName = "TBNoteList";
+            this.dgts_Notes.ReadOnly = true;
             // 
             // dataGridTextBoxColumn1
             // 

@@ -26,6 +26,8 @@ namespace LexMobilis_Qwerty.InternalScreens
         public frmNoteList()
         {
             InitializeComponent();
+            // The grid has no new-row line, as on the handset.
+            lexMobilisDataSet.TBNoteList.DefaultView.AllowNew = false;
         }
 
         private void frmNoteList_Load(object sender, EventArgs e)
@@ -372,6 +374,8 @@ namespace LexMobilis_Qwerty.InternalScreens
             // Removes the blank rows left by New, or by opening this screen on an empty list,
             // before moving away.
             tbNoteListTableAdapter.DeleteBlankNotes();
+            // Zero makes the next Activated load the screen afresh, without the deleted rows.
+            currentID = 0;
         }
     }
 }
