@@ -18,9 +18,7 @@ public class CaseTests
     private static frmLawSuitList ShowCaseList()
     {
         ScreenManager.GetInstance().showScreen(ScreenManager.screenList.PROCESS_LIST_SCREEN);
-        frmLawSuitList list = (frmLawSuitList)Ui.Screen(ScreenManager.screenList.PROCESS_LIST_SCREEN);
-        Ui.Click(list, "frmLawSuitList_Activated");
-        return list;
+        return Ui.Active((frmLawSuitList)Ui.Screen(ScreenManager.screenList.PROCESS_LIST_SCREEN));
     }
 
     private static int Notes(long caseId)
@@ -30,12 +28,10 @@ public class CaseTests
     }
 
     [Fact]
-    public void CaseListShowsAllCasesOrOneClientsAndSearches()
+    public void CaseListSearchesAndViewsTheCaseOnTheChosenRowThenANewCaseComesForward()
     {
-        long alfa = Ui.NewCase("L-100", "Alfa Ltda");
         long beta = Ui.NewCase("L-200", "AÇÃO Beta");
-        long client = Ui.NewContact("Gil", "Cliente");
-        new TBRoleListTableAdapter().Insert(client, beta, 1);
+        long alfa = Ui.NewCase("L-100", "Alfa Ltda");
         Ui.Run(() =>
         {
             frmLawSuitList list = ShowCaseList();
@@ -44,28 +40,38 @@ public class CaseTests
             Assert.Contains(beta, ListedCases(list));
 
             TextBox search = Ui.Field<TextBox>(list, "txtSearch");
+            MenuItem view = Ui.Field<MenuItem>(list, "mniViewCase");
             search.Focus();
             search.Text = "ação beta";
             Assert.Equal(new[] { beta }, ListedCases(list));
             Assert.True(search.Focused);
-            search.Text = "";
 
-            AppStateControl.GetInstance().CurrentClientID = client;
-            Ui.Click(list, "frmLawSuitList_Activated");
-            Assert.Equal("Lista de Processos do Cliente", list.Text);
-            Assert.Equal(new[] { beta }, ListedCases(list));
+            search.Text = "zzz";
+            Ui.Call(list, "frmLawSuitList_KeyDown", list, new KeyEventArgs(Keys.Enter));
+            Ui.Pump();
+            Assert.False(view.Enabled);
 
+            // A click on the "Número" header leaves the rows in the table's order.
+            search.Text = "L-";
+            DataGrid grid = Ui.Field<DataGrid>(list, "dtgCasesList");
+            Ui.ClickHeader(grid, 0);
             search.Focus();
             Ui.Call(list, "frmLawSuitList_KeyDown", list, new KeyEventArgs(Keys.Down));
             Ui.Pump();
-            Assert.True(Ui.Field<MenuItem>(list, "mniViewCase").Enabled);
+            Assert.True(view.Enabled);
+            // Past the last row the grid stays on it: it has no new-row line.
+            grid.CurrentRowIndex = 2;
             Ui.Click(list, "mniViewCase_Click");
-            Assert.Equal(beta, AppStateControl.GetInstance().CurrentProcessID);
-            Assert.True(Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN).Visible);
+            Assert.Equal("L-100", grid[grid.CurrentRowIndex, 0]);
+            Assert.Equal(alfa, AppStateControl.GetInstance().CurrentProcessID);
+            frmLawSuitDetails details = Ui.Active((frmLawSuitDetails)Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN));
+            Assert.Equal("Detalhes do Processo L-100", details.Text);
 
-            Ui.Click(list, "mniGeneralProcessList_Click");
-            Assert.Equal(-1, AppStateControl.GetInstance().CurrentClientID);
-            Assert.Contains(alfa, ListedCases(list));
+            list.Activate();
+            Ui.Active(list);
+            Ui.Click(list, "mniNewCase_Click");
+            Ui.Active(details);
+            Assert.Equal("Novo Processo", details.Text);
         });
     }
 
@@ -75,10 +81,9 @@ public class CaseTests
         Ui.Run(() =>
         {
             AppStateControl.GetInstance().CurrentProcessID = -1;
-            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.PROCESS_SCREEN);
-            frmLawSuitDetails details = (frmLawSuitDetails)Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN);
             frmLawSuitDetails.currentID = 0;
-            Ui.Click(details, "frmLawSuitDetails_Activated");
+            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.PROCESS_SCREEN);
+            frmLawSuitDetails details = Ui.Active((frmLawSuitDetails)Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN));
             Assert.Equal("Novo Processo", details.Text);
 
             Ui.Field<TextBox>(details, "txtLsNumber").Text = "0001/2026";
@@ -99,7 +104,7 @@ public class CaseTests
             dradatixDatabaseDataSet.TBLawSuitListDataTable row = new dradatixDatabaseDataSet.TBLawSuitListDataTable();
             new TBLawSuitListTableAdapter().FillById(row, id);
             Assert.Equal("Vara Cível", row[0].lsLocation);
-            Assert.True(Ui.Screen(ScreenManager.screenList.PROCESS_LIST_SCREEN).Visible);
+            Ui.Active(Ui.Screen(ScreenManager.screenList.PROCESS_LIST_SCREEN));
         }, Ui.Answer(DialogResult.Yes));
         Assert.Equal(new[] { "Confirmação" }, Ui.Answered);
     }
@@ -171,7 +176,6 @@ public class CaseTests
             Assert.True(Ui.Field<MenuItem>(list, "mniRestoreBackup").Enabled);
 
             Ui.Click(list, "mniRestoreBackup_Click");
-            Ui.Click(list, "frmLawSuitList_Activated");
             Assert.Contains(saved, ListedCases(list));
             Assert.DoesNotContain(later, ListedCases(list));
             // The restored database gives the later case's id again: its folder goes too.

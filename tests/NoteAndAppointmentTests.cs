@@ -17,36 +17,53 @@ public class NoteAndAppointmentTests
     }
 
     [Fact]
-    public void NotesAreAddedSavedDeletedAndBlankOnesDropped()
+    public void NotesAreAddedSavedAndDeletedByTheirRowAndBlankOnesDropped()
     {
         long id = Ui.NewCase("N-1", "Notas");
         Ui.Run(() =>
         {
             AppStateControl.GetInstance().CurrentProcessID = id;
             ScreenManager.GetInstance().showScreen(ScreenManager.screenList.NOTES_LIST_SCREEN);
-            frmNoteList notes = (frmNoteList)Ui.Screen(ScreenManager.screenList.NOTES_LIST_SCREEN);
-            Ui.Click(notes, "frmNoteList_Activated");
+            frmNoteList notes = Ui.Active((frmNoteList)Ui.Screen(ScreenManager.screenList.NOTES_LIST_SCREEN));
             TextBox text = Ui.Field<TextBox>(notes, "txt_Note");
             Assert.False(text.ReadOnly);
             Assert.Equal("Cancelar", Ui.Field<MenuItem>(notes, "mi_lm_Delete").Text);
 
-            text.Text = "Audiência marcada";
+            // Leaving drops the blank note; coming back opens a new one, which is saved.
+            Ui.Click(notes, "mi_rm_Details_Click");
+            Ui.Click(Ui.Active(Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN)), "mniNotes_Click");
+            Ui.Active(notes);
+            Assert.False(text.ReadOnly);
+            text.Text = "Perícia agendada";
             Ui.Click(notes, "mi_lm_Save_Click");
-            Assert.Equal("Audiência marcada", Notes(id)[0].nNote);
-            Assert.Equal("Audiência marcada", text.Text);
+            Assert.Equal("Perícia agendada", Notes(id)[0].nNote);
+            Assert.Equal("Perícia agendada", text.Text);
             Assert.True(text.ReadOnly);
 
+            Ui.Click(notes, "mi_lm_New_Click");
+            text.Text = "Audiência marcada";
+            Ui.Click(notes, "mi_lm_Save_Click");
+
+            // A click on the "Nota" header leaves the rows in the table's order, and past the
+            // last row the grid stays on it: the note shown is the one on the chosen row.
+            DataGrid grid = Ui.Field<DataGrid>(notes, "dg_NoteList");
+            Ui.ClickHeader(grid, 1);
+            grid.CurrentRowIndex = 2;
+            Assert.Equal(grid[grid.CurrentRowIndex, 1], text.Text);
+            Assert.Equal("Audiência marcada", text.Text);
+
             Ui.Click(notes, "mi_lm_Delete_Click");
-            Assert.Equal(0, Notes(id).Rows.Count);
+            Assert.Equal(1, Notes(id).Rows.Count);
+            Assert.Equal("Perícia agendada", Notes(id)[0].nNote);
 
             Ui.Click(notes, "mi_lm_New_Click");
             Ui.Click(notes, "mi_lm_Save_Click");
-            Assert.Equal(1, Notes(id).Rows.Count);
+            Assert.Equal(2, Notes(id).Rows.Count);
             Ui.Click(notes, "mi_rm_Details_Click");
-            Assert.True(Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN).Visible);
+            Ui.Active(Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN));
         }, Ui.Answer(DialogResult.Yes), Ui.Answer(DialogResult.OK));
         Assert.Equal(new[] { "Confirmação", "Aviso" }, Ui.Answered);
-        Assert.Equal(0, Notes(id).Rows.Count);
+        Assert.Equal(1, Notes(id).Rows.Count);
     }
 
     [Fact]

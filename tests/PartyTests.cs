@@ -14,28 +14,44 @@ public class PartyTests
     }
 
     [Fact]
-    public void PartiesShowNameAndRoleDropTheContactsThatAreGoneAndCanBeRemoved()
+    public void PartiesShowNameAndRoleDropTheContactsThatAreGoneAndAreRemovedAndEditedByTheirRow()
     {
         long id = Ui.NewCase("P-1", "Envolvidos");
-        long alive = Ui.NewContact("Joana", "Presente");
+        long joana = Ui.NewContact("Joana", "Presente");
+        long bruno = Ui.NewContact("Bruno", "Seguinte");
         TBRoleListTableAdapter roles = new TBRoleListTableAdapter();
-        roles.Insert(alive, id, 1);
         roles.Insert(99999, id, 2);
+        roles.Insert(joana, id, 1);
+        roles.Insert(bruno, id, 2);
         Ui.Run(() =>
         {
             AppStateControl.GetInstance().CurrentProcessID = id;
             ScreenManager.GetInstance().showScreen(ScreenManager.screenList.INVOLVED_SCREEN);
-            frmInvolved involved = (frmInvolved)Ui.Screen(ScreenManager.screenList.INVOLVED_SCREEN);
-            Ui.Click(involved, "frmInvolved_Activated");
+            frmInvolved involved = Ui.Active((frmInvolved)Ui.Screen(ScreenManager.screenList.INVOLVED_SCREEN));
             DataTable grid = Ui.Field<DataTable>(involved, "dataTb_involvedGrid");
-            Assert.Equal(new object[] { "Joana Presente", "Cliente" }, grid.Rows.Cast<DataRow>().Single().ItemArray);
+            Assert.Equal(new object[] { "Joana Presente", "Cliente" }, grid.Rows[0].ItemArray);
+            Assert.Equal(2, grid.Rows.Count);
             Assert.Equal(0, roles.ExistContactInLawsuit(99999, id));
 
-            Ui.Field<DataGrid>(involved, "dg_involvedList").CurrentRowIndex = 0;
+            // Past the last row the grid stays on it: it has no new-row line.
+            DataGrid list = Ui.Field<DataGrid>(involved, "dg_involvedList");
+            list.CurrentRowIndex = 2;
+            Ui.Click(involved, "mi_lm_Edit_Click");
+            Assert.Equal(bruno, AppStateControl.GetInstance().CurrentContactID);
+
+            // A click on the "Nome" header leaves the rows in the table's order.
+            Ui.ClickHeader(list, 0);
+            list.CurrentRowIndex = 0;
+            Assert.Equal("Joana Presente", list[0, 0]);
             Ui.Click(involved, "mi_lm_Remove_Click");
-            Assert.Equal(0, grid.Rows.Count);
+            Assert.Equal("Bruno Seguinte", grid.Rows.Cast<DataRow>().Single()[0]);
+            Assert.Equal(0, roles.ExistContactInLawsuit(joana, id));
+
+            list.CurrentRowIndex = 0;
+            Ui.Click(involved, "mi_lm_Edit_Click");
+            Assert.Equal(bruno, AppStateControl.GetInstance().CurrentContactID);
         }, Ui.Answer(DialogResult.Yes));
-        Assert.Equal(0, roles.ExistContactInLawsuit(alive, id));
+        Assert.Equal(1, roles.ExistContactInLawsuit(bruno, id));
     }
 
     [Fact]
@@ -51,10 +67,11 @@ public class PartyTests
             add.Show();
             TextBox contactBox = Ui.Field<TextBox>(add, "tb_roleContact");
             Ui.Call(add, "tb_roleContact_KeyPress", contactBox, new KeyPressEventArgs('\r'));
-            Assert.True(Ui.Screen(ScreenManager.screenList.CONTACTS_SCREEN).Visible);
-
-            AppStateControl.GetInstance().CurrentContactID = contact;
-            Ui.Click(add, "frmAddEditiRoleEntry_Activated");
+            Form picker = Ui.Active(Ui.Screen(ScreenManager.screenList.CONTACTS_SCREEN));
+            Ui.Field<TextBox>(picker, "txtSearch").Text = "bruno lima";
+            Ui.Field<ListView>(picker, "lsvContacts").Items[0].Focused = true;
+            Ui.Click(picker, "menuItem3_Click");
+            Ui.Active(add);
             Assert.Equal("Bruno Lima", contactBox.Text);
             ComboBox combo = Ui.Field<ComboBox>(add, "cb_roleList");
             Assert.Equal("Cliente", ((DataRowView)combo.Items[0])["rtRole"]);
@@ -86,7 +103,7 @@ public class PartyTests
         Ui.Run(() =>
         {
             ScreenManager.GetInstance().showScreen(ScreenManager.screenList.CONTACTS_SCREEN);
-            frmContactList picker = (frmContactList)Ui.Screen(ScreenManager.screenList.CONTACTS_SCREEN);
+            frmContactList picker = Ui.Active((frmContactList)Ui.Screen(ScreenManager.screenList.CONTACTS_SCREEN));
             Ui.Field<TextBox>(picker, "txtSearch").Text = "pereira ZETA";
             ListView list = Ui.Field<ListView>(picker, "lsvContacts");
             Assert.Equal(new[] { "Carla Pereira Zeta" }, Names(list));
@@ -107,7 +124,7 @@ public class PartyTests
     }
 
     [Fact]
-    public void ClientListShowsOnlyClientsAndLeadsToTheirCases()
+    public void ClientListShowsOnlyClientsAndBringsTheirCasesForward()
     {
         long client = Ui.NewContact("Elisa", "Xavier");
         long notClient = Ui.NewContact("Fabio", "Xavier");
@@ -117,24 +134,40 @@ public class PartyTests
         roles.Insert(notClient, id, 2);
         Ui.Run(() =>
         {
-            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.CLIENT_LIST_SCREEN);
-            Form clients = Ui.Screen(ScreenManager.screenList.CLIENT_LIST_SCREEN);
+            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.PROCESS_LIST_SCREEN);
+            Form cases = Ui.Active(Ui.Screen(ScreenManager.screenList.PROCESS_LIST_SCREEN));
+            Ui.Click(cases, "mniClientsList_Click");
+            Form clients = Ui.Active(Ui.Screen(ScreenManager.screenList.CLIENT_LIST_SCREEN));
             Ui.Field<TextBox>(clients, "txtSearch").Text = "xavier";
             ListView list = Ui.Field<ListView>(clients, "lsvClients");
             Assert.Equal(new[] { "Elisa Xavier" }, Names(list));
             list.Items[0].Selected = true;
 
-            Ui.Click(clients, "menuItem2_Click");
             Ui.Click(clients, "menuItem3_Click");
             Assert.Equal(client, AppStateControl.GetInstance().CurrentClientID);
-            Assert.True(Ui.Screen(ScreenManager.screenList.PROCESS_LIST_SCREEN).Visible);
+            Ui.Active(cases);
+            Assert.Equal("Lista de Processos do Cliente", cases.Text);
+            Assert.Equal(new object[] { id }, Ui.Field<dradatixDataBase.dradatixDatabaseDataSet>(cases, "lexMobilisDataSet").ViewLawSuitList.Rows.Cast<DataRow>().Select(r => r["IDLawSuit"]).ToArray());
+            Ui.Click(cases, "mniGeneralProcessList_Click");
+            Assert.Equal("Lista Geral de Processos", cases.Text);
 
+            clients.Activate();
+            Ui.Active(clients);
             Ui.Click(clients, "menuItem1_Click");
             Assert.Equal(-1, AppStateControl.GetInstance().CurrentProcessID);
-            Assert.True(Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN).Visible);
+            Ui.Active(Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN));
 
+            AppStateControl.GetInstance().CurrentClientID = client;
+            clients.Activate();
+            Ui.Active(clients);
             Ui.Click(clients, "menuItem4_Click");
             Assert.Equal(-1, AppStateControl.GetInstance().CurrentClientID);
+            Ui.Active(cases);
+
+            clients.Activate();
+            Ui.Active(clients);
+            list.Items[0].Selected = true;
+            Ui.Click(clients, "menuItem2_Click");
         }, Ui.Answer(DialogResult.Cancel));
         Assert.Equal(new[] { "Contato" }, Ui.Answered);
     }

@@ -48,9 +48,7 @@ public class RuleTests
         {
             AppStateControl.GetInstance().CurrentProcessID = id;
             ScreenManager.GetInstance().showScreen(ScreenManager.screenList.PROCESS_SCREEN);
-            frmLawSuitDetails details = (frmLawSuitDetails)Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN);
-            frmLawSuitDetails.currentID = 0;
-            Ui.Click(details, "frmLawSuitDetails_Activated");
+            frmLawSuitDetails details = Ui.Active((frmLawSuitDetails)Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN));
             Ui.Field<TextBox>(details, "txtLsTitle").Text = "Alterado";
             Ui.Click(details, "mniCasesList_Click");
         }, Ui.Answer(DialogResult.No));

@@ -30,7 +30,7 @@ public class StartTests
             Ui.Field<Timer>(splash, "timer_SplashScreen").Enabled = false;
             Ui.Field<Timer>(splash, "saveDBTimer").Enabled = false;
             Ui.Call(splash, "ShowScreen");
-            Assert.True(Ui.Screen(expected).Visible);
+            Ui.Active(Ui.Screen(expected));
             Assert.Equal(expected, Ui.Field<ScreenManager.screenList>(ScreenManager.GetInstance(), "currentScreen"));
         });
     }

@@ -17,7 +17,11 @@ using Xunit;
 /// </summary>
 static class Ui
 {
-    private static readonly Control marshal;
+    /// <summary>
+    /// Holds the front between tests, so that the first screen a test shows comes to the front
+    /// from it, as from another screen.
+    /// </summary>
+    private static readonly Form desk;
 
     /// <summary>The captions of the boxes answered during the last Run.</summary>
     public static readonly List<string> Answered = new List<string>();
@@ -30,11 +34,11 @@ static class Ui
         Directory.CreateDirectory(home);
         BackupDB.defaultDBDir = home;
         ManualResetEvent ready = new ManualResetEvent(false);
-        Control control = null;
+        Form form = null;
         Thread thread = new Thread(() =>
         {
-            control = new Control();
-            control.CreateControl();
+            form = new Form { Text = "Testes" };
+            form.Show();
             ready.Set();
             Application.Run();
         });
@@ -42,7 +46,7 @@ static class Ui
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
         ready.WaitOne();
-        marshal = control;
+        desk = form;
     }
 
     public static Action<Form> Answer(DialogResult result)
@@ -55,7 +59,7 @@ static class Ui
     {
         ExceptionDispatchInfo error = null;
         Queue<Action<Form>> pending = new Queue<Action<Form>>(answers);
-        marshal.Invoke(new MethodInvoker(() =>
+        desk.Invoke(new MethodInvoker(() =>
         {
             Answered.Clear();
             AppStateControl.GetInstance().Reset();
@@ -83,7 +87,10 @@ static class Ui
             finally
             {
                 timer.Dispose();
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                desk.Activate();
+                for (int i = 0; i < 250 && desk.Visible && Form.ActiveForm != desk; i++)
+                    Pump();
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != desk).ToList())
                     form.Hide();
             }
         }));
@@ -100,6 +107,35 @@ static class Ui
             Application.DoEvents();
             Thread.Sleep(20);
         }
+    }
+
+    /// <summary>
+    /// Waits until the window manager has brought the form to the front and its Activated has
+    /// run, as for the user (the test command runs a window manager on the display).
+    /// </summary>
+    public static T Active<T>(T form) where T : Form
+    {
+        bool activated = false;
+        EventHandler handler = delegate { activated = true; };
+        form.Activated += handler;
+        for (int i = 0; i < 250 && !activated; i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+        form.Activated -= handler;
+        Assert.True(activated, form.Name + " did not come to the front");
+        Pump();
+        return form;
+    }
+
+    /// <summary>A click on a column's header, which sorts the rows where the grid allows it.</summary>
+    public static void ClickHeader(DataGrid grid, int column)
+    {
+        System.Drawing.Rectangle cell = grid.GetCellBounds(0, column);
+        MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y - 5, 0);
+        Call(grid, "OnMouseDown", click);
+        Call(grid, "OnMouseUp", click);
     }
 
     public static object Call(object target, string method, params object[] args)
