@@ -144,17 +144,20 @@ public class CaseTests
         new TBNoteListTableAdapter().Insert(id, "nota excluída");
         Ui.Run(() =>
         {
+            frmLawSuitList list = ShowCaseList();
+            Assert.Contains(id, ListedCases(list));
             AppStateControl.GetInstance().CurrentProcessID = id;
-            frmLawSuitOptions.currentAction = frmLawSuitOptions.lsOptionScreenAction.delete;
-            frmLawSuitOptions options = new frmLawSuitOptions();
-            options.Show();
+            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.PROCESS_SCREEN);
+            Ui.Click(Ui.Active(Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN)), "mniDeleteCase_Click");
+            frmLawSuitOptions options = Application.OpenForms.OfType<frmLawSuitOptions>().Last();
             Ui.Click(options, "mniConfirm_Click");
             Assert.Equal(1, Notes(id));
             Assert.True(options.Visible);
 
             Ui.Click(options, "menuItem1_Click");
             Ui.Click(options, "mniConfirm_Click");
-            Assert.True(Ui.Screen(ScreenManager.screenList.PROCESS_LIST_SCREEN).Visible);
+            Ui.Active(list);
+            Assert.DoesNotContain(id, ListedCases(list));
         }, Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.Yes), Ui.Answer(DialogResult.OK));
         Assert.Equal(new[] { "Confirmação", "Confirmação", "Confirmação" }, Ui.Answered);
         Assert.Equal(0, Notes(id));
