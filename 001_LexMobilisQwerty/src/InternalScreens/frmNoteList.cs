@@ -58,7 +58,7 @@ namespace LexMobilis_Qwerty.InternalScreens
         private void frmNoteList_Activated(object sender, EventArgs e)
         {
             // Activated fires every time the form is shown, but data is reloaded only when another
-            // process was chosen.
+            // process was chosen, or after leaving the screen dropped its blank notes.
             if (currentID != AppStateControl.GetInstance().CurrentProcessID)
             { //The current process changed, new data is loaded
                 frmNoteList_Load(sender, e);
