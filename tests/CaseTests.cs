@@ -17,8 +17,7 @@ public class CaseTests
 
     private static frmLawSuitList ShowCaseList()
     {
-        ScreenManager.GetInstance().showScreen(ScreenManager.screenList.PROCESS_LIST_SCREEN);
-        return Ui.Active((frmLawSuitList)Ui.Screen(ScreenManager.screenList.PROCESS_LIST_SCREEN));
+        return Ui.Show<frmLawSuitList>(ScreenManager.screenList.PROCESS_LIST_SCREEN);
     }
 
     private static int Notes(long caseId)
@@ -82,8 +81,7 @@ public class CaseTests
         {
             AppStateControl.GetInstance().CurrentProcessID = -1;
             frmLawSuitDetails.currentID = 0;
-            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.PROCESS_SCREEN);
-            frmLawSuitDetails details = Ui.Active((frmLawSuitDetails)Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN));
+            frmLawSuitDetails details = Ui.Show<frmLawSuitDetails>(ScreenManager.screenList.PROCESS_SCREEN);
             Assert.Equal("Novo Processo", details.Text);
 
             Ui.Field<TextBox>(details, "txtLsNumber").Text = "0001/2026";
@@ -147,8 +145,7 @@ public class CaseTests
             frmLawSuitList list = ShowCaseList();
             Assert.Contains(id, ListedCases(list));
             AppStateControl.GetInstance().CurrentProcessID = id;
-            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.PROCESS_SCREEN);
-            Ui.Click(Ui.Active(Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN)), "mniDeleteCase_Click");
+            Ui.Click(Ui.Show<Form>(ScreenManager.screenList.PROCESS_SCREEN), "mniDeleteCase_Click");
             frmLawSuitOptions options = Application.OpenForms.OfType<frmLawSuitOptions>().Last();
             Ui.Click(options, "mniConfirm_Click");
             Assert.Equal(1, Notes(id));

@@ -23,8 +23,7 @@ public class NoteAndAppointmentTests
         Ui.Run(() =>
         {
             AppStateControl.GetInstance().CurrentProcessID = id;
-            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.NOTES_LIST_SCREEN);
-            frmNoteList notes = Ui.Active((frmNoteList)Ui.Screen(ScreenManager.screenList.NOTES_LIST_SCREEN));
+            frmNoteList notes = Ui.Show<frmNoteList>(ScreenManager.screenList.NOTES_LIST_SCREEN);
             TextBox text = Ui.Field<TextBox>(notes, "txt_Note");
             Assert.False(text.ReadOnly);
             Assert.Equal("Cancelar", Ui.Field<MenuItem>(notes, "mi_lm_Delete").Text);

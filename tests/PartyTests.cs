@@ -26,8 +26,7 @@ public class PartyTests
         Ui.Run(() =>
         {
             AppStateControl.GetInstance().CurrentProcessID = id;
-            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.INVOLVED_SCREEN);
-            frmInvolved involved = Ui.Active((frmInvolved)Ui.Screen(ScreenManager.screenList.INVOLVED_SCREEN));
+            frmInvolved involved = Ui.Show<frmInvolved>(ScreenManager.screenList.INVOLVED_SCREEN);
             DataTable grid = Ui.Field<DataTable>(involved, "dataTb_involvedGrid");
             Assert.Equal(new object[] { "Joana Presente", "Cliente" }, grid.Rows[0].ItemArray);
             Assert.Equal(2, grid.Rows.Count);
@@ -102,8 +101,7 @@ public class PartyTests
         long carla = Ui.NewContact("Carla", "Pereira Zeta");
         Ui.Run(() =>
         {
-            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.CONTACTS_SCREEN);
-            frmContactList picker = Ui.Active((frmContactList)Ui.Screen(ScreenManager.screenList.CONTACTS_SCREEN));
+            frmContactList picker = Ui.Show<frmContactList>(ScreenManager.screenList.CONTACTS_SCREEN);
             Ui.Field<TextBox>(picker, "txtSearch").Text = "pereira ZETA";
             ListView list = Ui.Field<ListView>(picker, "lsvContacts");
             Assert.Equal(new[] { "Carla Pereira Zeta" }, Names(list));
@@ -134,8 +132,7 @@ public class PartyTests
         roles.Insert(notClient, id, 2);
         Ui.Run(() =>
         {
-            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.PROCESS_LIST_SCREEN);
-            Form cases = Ui.Active(Ui.Screen(ScreenManager.screenList.PROCESS_LIST_SCREEN));
+            Form cases = Ui.Show<Form>(ScreenManager.screenList.PROCESS_LIST_SCREEN);
             Ui.Click(cases, "mniClientsList_Click");
             Form clients = Ui.Active(Ui.Screen(ScreenManager.screenList.CLIENT_LIST_SCREEN));
             Ui.Field<TextBox>(clients, "txtSearch").Text = "xavier";

@@ -47,8 +47,7 @@ public class RuleTests
         Ui.Run(() =>
         {
             AppStateControl.GetInstance().CurrentProcessID = id;
-            ScreenManager.GetInstance().showScreen(ScreenManager.screenList.PROCESS_SCREEN);
-            frmLawSuitDetails details = Ui.Active((frmLawSuitDetails)Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN));
+            frmLawSuitDetails details = Ui.Show<frmLawSuitDetails>(ScreenManager.screenList.PROCESS_SCREEN);
             Ui.Field<TextBox>(details, "txtLsTitle").Text = "Alterado";
             Ui.Click(details, "mniCasesList_Click");
         }, Ui.Answer(DialogResult.No));

@@ -129,6 +129,13 @@ static class Ui
         return form;
     }
 
+    /// <summary>Shows the screen through the ScreenManager and waits until it has come to the front.</summary>
+    public static T Show<T>(ScreenManager.screenList screen) where T : Form
+    {
+        ScreenManager.GetInstance().showScreen(screen);
+        return Active((T)Screen(screen));
+    }
+
     /// <summary>A click on a column's header, which sorts the rows where the grid allows it.</summary>
     public static void ClickHeader(DataGrid grid, int column)
     {
