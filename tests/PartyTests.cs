@@ -19,29 +19,38 @@ public class PartyTests
         long id = Ui.NewCase("P-1", "Envolvidos");
         long joana = Ui.NewContact("Joana", "Presente");
         long bruno = Ui.NewContact("Bruno", "Seguinte");
+        long carla = Ui.NewContact("Carla", "Ultima");
         TBRoleListTableAdapter roles = new TBRoleListTableAdapter();
         roles.Insert(99999, id, 2);
         roles.Insert(joana, id, 1);
         roles.Insert(bruno, id, 2);
+        roles.Insert(carla, id, 4);
         Ui.Run(() =>
         {
             AppStateControl.GetInstance().CurrentProcessID = id;
             frmInvolved involved = Ui.Show<frmInvolved>(ScreenManager.screenList.INVOLVED_SCREEN);
             DataTable grid = Ui.Field<DataTable>(involved, "dataTb_involvedGrid");
             Assert.Equal(new object[] { "Joana Presente", "Cliente" }, grid.Rows[0].ItemArray);
-            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(3, grid.Rows.Count);
             Assert.Equal(0, roles.ExistContactInLawsuit(99999, id));
 
             // Past the last row the grid stays on it: it has no new-row line.
             DataGrid list = Ui.Field<DataGrid>(involved, "dg_involvedList");
-            list.CurrentRowIndex = 2;
+            list.CurrentRowIndex = 3;
             Ui.Click(involved, "mi_lm_Edit_Click");
-            Assert.Equal(bruno, AppStateControl.GetInstance().CurrentContactID);
+            Assert.Equal(carla, AppStateControl.GetInstance().CurrentContactID);
+
+            // Removing the last row leaves the new last row current; a click then moves on.
+            Ui.Click(involved, "mi_lm_Remove_Click");
+            Assert.Equal(0, roles.ExistContactInLawsuit(carla, id));
+            Assert.Equal(1, list.CurrentRowIndex);
 
             // A click on the "Nome" header leaves the rows in the table's order.
             Ui.ClickHeader(list, 0);
-            list.CurrentRowIndex = 0;
+            list.CurrentCell = new DataGridCell(0, 0);
             Assert.Equal("Joana Presente", list[0, 0]);
+            Ui.Click(involved, "mi_lm_Edit_Click");
+            Assert.Equal(joana, AppStateControl.GetInstance().CurrentContactID);
             Ui.Click(involved, "mi_lm_Remove_Click");
             Assert.Equal("Bruno Seguinte", grid.Rows.Cast<DataRow>().Single()[0]);
             Assert.Equal(0, roles.ExistContactInLawsuit(joana, id));
@@ -49,7 +58,7 @@ public class PartyTests
             list.CurrentRowIndex = 0;
             Ui.Click(involved, "mi_lm_Edit_Click");
             Assert.Equal(bruno, AppStateControl.GetInstance().CurrentContactID);
-        }, Ui.Answer(DialogResult.Yes));
+        }, Ui.Answer(DialogResult.Yes), Ui.Answer(DialogResult.Yes));
         Assert.Equal(1, roles.ExistContactInLawsuit(bruno, id));
     }
 

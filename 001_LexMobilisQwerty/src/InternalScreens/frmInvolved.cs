@@ -130,9 +130,13 @@ namespace LexMobilis_Qwerty.InternalScreens
 			}
 
 			// The grid row and its table row are removed only after the database delete
-			// succeeded; on failure the entry stays visible.
-			this.lexMobilisDataSet.ViewRoleList.Rows.RemoveAt(this.dg_involvedList.CurrentRowIndex);
-			this.dataTb_involvedGrid.Rows.RemoveAt(this.dg_involvedList.CurrentRowIndex);
+			// succeeded; on failure the entry stays visible. The last row gives the current row
+			// to the row above it first, so the grid's current row is always one that is shown.
+			int row = this.dg_involvedList.CurrentRowIndex;
+			if (row > 0 && row == this.dataTb_involvedGrid.Rows.Count - 1)
+				this.dg_involvedList.CurrentRowIndex = row - 1;
+			this.lexMobilisDataSet.ViewRoleList.Rows.RemoveAt(row);
+			this.dataTb_involvedGrid.Rows.RemoveAt(row);
 			if (this.dataTb_involvedGrid.Rows.Count == 0) {
 				this.mi_lm_Edit.Enabled = this.mi_lm_Remove.Enabled = false;
 			}
