@@ -87,6 +87,8 @@ static class Ui
             finally
             {
                 timer.Dispose();
+                // The screen that a closed box hands the front back to takes it before the desk.
+                Pump();
                 desk.Activate();
                 for (int i = 0; i < 250 && desk.Visible && Form.ActiveForm != desk; i++)
                     Pump();
