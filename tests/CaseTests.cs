@@ -97,7 +97,12 @@ public class CaseTests
             Assert.False(Directory.Exists(Ui.CaseFolder(id, "0001/2026", "Cobrança")));
             Assert.True(Directory.Exists(Ui.CaseFolder(id, "0001/2026", "Despejo")));
 
+            // An edit after a save stays when the delete screen is left without deleting.
             Ui.Field<TextBox>(details, "txtLsLocation").Text = "Vara Cível";
+            Ui.Click(details, "mniDeleteCase_Click");
+            Ui.Click(Ui.Active(Application.OpenForms.OfType<frmLawSuitOptions>().Last()), "mniCancel_Click");
+            Ui.Active(details);
+            Assert.Equal("Vara Cível", Ui.Field<TextBox>(details, "txtLsLocation").Text);
             Ui.Click(details, "mniCasesList_Click");
             dradatixDatabaseDataSet.TBLawSuitListDataTable row = new dradatixDatabaseDataSet.TBLawSuitListDataTable();
             new TBLawSuitListTableAdapter().FillById(row, id);
@@ -161,6 +166,27 @@ public class CaseTests
         Assert.Equal(0, new TBRoleListTableAdapter().ExistContactInLawsuit(contact, id));
         Assert.Equal(0, new TBLawSuitListTableAdapter().FillById(new dradatixDatabaseDataSet.TBLawSuitListDataTable(), id));
         Assert.False(Directory.Exists(Ui.CaseFolder(id, "D-1", "Excluir")));
+    }
+
+    [Fact]
+    public void DeletingAllButTheFilesLocksPartiesAndNotesAndKeepsTheFolderUnderANameNoCaseFinds()
+    {
+        long id = Ui.NewCase("D-2", "SemArquivos");
+        new TBNoteListTableAdapter().Insert(id, "nota excluída");
+        Ui.Run(() =>
+        {
+            AppStateControl.GetInstance().CurrentProcessID = id;
+            Ui.Click(Ui.Show<Form>(ScreenManager.screenList.PROCESS_SCREEN), "mniDeleteCase_Click");
+            frmLawSuitOptions options = Application.OpenForms.OfType<frmLawSuitOptions>().Last();
+            Ui.Click(options, "menuItem1_Click");
+            Assert.False(Ui.Field<CheckBox>(options, "ckbNotes").Enabled);
+            Assert.False(Ui.Field<CheckBox>(options, "ckbRoles").Enabled);
+            Ui.Field<CheckBox>(options, "ckbFiles").Checked = false;
+            Ui.Click(options, "mniConfirm_Click");
+        }, Ui.Answer(DialogResult.Yes), Ui.Answer(DialogResult.OK));
+        Assert.Equal(0, Notes(id));
+        Assert.False(Directory.Exists(Ui.CaseFolder(id, "D-2", "SemArquivos")));
+        Assert.True(Directory.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "del_D-2_SemArquivos")));
     }
 
     [Fact]

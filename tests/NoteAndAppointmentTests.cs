@@ -66,6 +66,44 @@ public class NoteAndAppointmentTests
     }
 
     [Fact]
+    public void ANoteThatCannotBeStoredStaysInTheBoxAndLeavesTheOtherNotesAlone()
+    {
+        long id = Ui.NewCase("N-2", "Falhas");
+        new TBNoteListTableAdapter().Insert(id, "Original");
+        try
+        {
+            Ui.Run(() =>
+            {
+                AppStateControl.GetInstance().CurrentProcessID = id;
+                frmNoteList notes = Ui.Show<frmNoteList>(ScreenManager.screenList.NOTES_LIST_SCREEN);
+                TextBox text = Ui.Field<TextBox>(notes, "txt_Note");
+                Assert.Equal("Original", text.Text);
+
+                Ui.Sql("CREATE TRIGGER failUpdate BEFORE UPDATE ON TBNoteList BEGIN SELECT RAISE(ABORT, 'falha'); END");
+                Ui.Click(notes, "mi_lm_Edit_Click");
+                text.Text = "Alterada";
+                Ui.Click(notes, "mi_lm_Save_Click");
+                Assert.Equal("Alterada", text.Text);
+                Assert.False(text.ReadOnly);
+                Ui.Sql("DROP TRIGGER failUpdate");
+                Ui.Click(notes, "mi_lm_Save_Click");
+
+                Ui.Sql("CREATE TRIGGER failInsert BEFORE INSERT ON TBNoteList BEGIN SELECT RAISE(ABORT, 'falha'); END");
+                Ui.Click(notes, "mi_lm_New_Click");
+                text.Text = "Nova";
+                Ui.Click(notes, "mi_lm_Save_Click");
+            }, Ui.Answer(DialogResult.OK), Ui.Answer(DialogResult.OK));
+        }
+        finally
+        {
+            Ui.Sql("DROP TRIGGER IF EXISTS failUpdate; DROP TRIGGER IF EXISTS failInsert");
+        }
+        Assert.Equal(new[] { "Erro", "Erro" }, Ui.Answered);
+        Assert.Equal("Alterada", Notes(id)[0].nNote);
+        Assert.Equal(1, Notes(id).Rows.Count);
+    }
+
+    [Fact]
     public void NewAppointmentIsSavedToTheCalendarAndAnEndBeforeTheStartIsRefused()
     {
         long id = Ui.NewCase("A-1", "Agenda");

@@ -25,11 +25,22 @@ public class PartyTests
         roles.Insert(joana, id, 1);
         roles.Insert(bruno, id, 2);
         roles.Insert(carla, id, 4);
+        long allGone = Ui.NewCase("P-3", "Ausentes");
+        roles.Insert(99998, allGone, 2);
         Ui.Run(() =>
         {
-            AppStateControl.GetInstance().CurrentProcessID = id;
+            // A case whose parties are all gone leaves nothing to edit or remove.
+            AppStateControl.GetInstance().CurrentProcessID = allGone;
             frmInvolved involved = Ui.Show<frmInvolved>(ScreenManager.screenList.INVOLVED_SCREEN);
             DataTable grid = Ui.Field<DataTable>(involved, "dataTb_involvedGrid");
+            Assert.Equal(0, grid.Rows.Count);
+            Assert.False(Ui.Field<MenuItem>(involved, "mi_lm_Edit").Enabled);
+            Assert.False(Ui.Field<MenuItem>(involved, "mi_lm_Remove").Enabled);
+
+            AppStateControl.GetInstance().CurrentProcessID = id;
+            Ui.Click(involved, "mi_rm_ProcessDetails_Click");
+            Ui.Click(Ui.Active(Ui.Screen(ScreenManager.screenList.PROCESS_SCREEN)), "mniRoleList_Click");
+            Ui.Active(involved);
             Assert.Equal(new object[] { "Joana Presente", "Cliente" }, grid.Rows[0].ItemArray);
             Assert.Equal(3, grid.Rows.Count);
             Assert.Equal(0, roles.ExistContactInLawsuit(99999, id));
@@ -144,9 +155,16 @@ public class PartyTests
             Form cases = Ui.Show<Form>(ScreenManager.screenList.PROCESS_LIST_SCREEN);
             Ui.Click(cases, "mniClientsList_Click");
             Form clients = Ui.Active(Ui.Screen(ScreenManager.screenList.CLIENT_LIST_SCREEN));
-            Ui.Field<TextBox>(clients, "txtSearch").Text = "xavier";
             ListView list = Ui.Field<ListView>(clients, "lsvClients");
+            // Enter on the list before any client is focused chooses none.
+            Ui.Field<TextBox>(clients, "txtSearch").Text = "zzz";
+            list.Focus();
+            Ui.Field<TextBox>(clients, "txtSearch").Text = "xavier";
             Assert.Equal(new[] { "Elisa Xavier" }, Names(list));
+            Assert.True(list.Focused);
+            Assert.Null(list.FocusedItem);
+            Ui.Call(clients, "frmClientList_KeyPress", clients, new KeyPressEventArgs('\r'));
+            Assert.True(clients.Visible);
             list.Items[0].Selected = true;
 
             Ui.Click(clients, "menuItem3_Click");

@@ -29,6 +29,12 @@ public class RuleTests
     }
 
     [Fact]
+    public void HtmlTextKeepsItsSpacesAndLinesAndShowsMarkupCharactersAsText()
+    {
+        Assert.Equal("a &lt; b &amp;&amp; c &gt; &nbsp;d<br>", cyreVio.dradatixText.showHtml("a < b && c >  d\n"));
+    }
+
+    [Fact]
     public void ScreensReportACaseThatIsGone()
     {
         bool failed = false;
@@ -61,6 +67,7 @@ public class RuleTests
     {
         Exception contact = Assert.Throws<Exception>(() => Utils.OpenOutlookContact(987654, true));
         Assert.Equal("The contact is not founded in the agenda.", contact.Message);
+        Assert.Equal(contact.Message, Assert.Throws<Exception>(() => Utils.OpenOutlookContact(987654, false)).Message);
 
         string backups = BackupDB.defaultBackupDir;
         BackupDB.defaultBackupDir = Path.Combine(backups, "none");

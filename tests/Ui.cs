@@ -168,6 +168,16 @@ static class Ui
         Call(form, handler, form, EventArgs.Empty);
     }
 
+    /// <summary>Runs SQL on the case database, e.g. a trigger that makes the next write fail.</summary>
+    public static void Sql(string sql)
+    {
+        using (Mono.Data.Sqlite.SqliteConnection connection = dradatixDataBase.dradatixDataBaseManager.Open())
+        using (Mono.Data.Sqlite.SqliteCommand command = new Mono.Data.Sqlite.SqliteCommand(sql, connection))
+        {
+            command.ExecuteNonQuery();
+        }
+    }
+
     public static T Field<T>(object target, string name)
     {
         return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);

@@ -104,6 +104,7 @@ namespace LexMobilis_Qwerty
                 }
                 catch
                 {
+                    Cursor.Current = Cursors.Default;
                     if (ResultOperationMessage)
                     {
                         MessageBox.Show("Erro Durante a Restauração do Backup. Reinicie a Aplicação e Tente Novamente!!! ", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);

@@ -90,6 +90,7 @@ namespace LexMobilis_Qwerty
                         p.Start();
                         // This blocks the calling (UI) thread until the capture tool exits.
                         p.WaitForExit();
+                        p.Close();
 
                         break;
                     default:

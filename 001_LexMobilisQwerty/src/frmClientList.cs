@@ -154,10 +154,10 @@ namespace LexMobilis_Qwerty
         /// </summary>
         private void frmClientList_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            // KeyPreview routes keys here first. Enter (13) on a non-empty list stores the focused
-            // client's id and hides the form. Esc (27) exits the application.
+            // KeyPreview routes keys here first. Enter (13) on a non-empty list with a focused
+            // client stores its id and hides the form. Esc (27) exits the application.
             if (lsvClients.Focused && (e.KeyChar == 13) &&
-                lsvClients.Items.Count > 0)
+                lsvClients.Items.Count > 0 && lsvClients.FocusedItem != null)
             {
                 lexClient.setSelectedClientId(
                     (long) lsvClients.FocusedItem.Tag);

@@ -177,7 +177,8 @@ namespace LexMobilis_Qwerty
                     return;
                 }
 
-                currentID = 0;
+                // The fields hold the saved row, so coming back to this screen keeps later edits.
+                currentID = AppStateControl.GetInstance().CurrentProcessID;
             }
         }
 

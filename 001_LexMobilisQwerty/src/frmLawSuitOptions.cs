@@ -131,10 +131,11 @@ namespace LexMobilis_Qwerty
                     try
                     {
                         var directoryName = currentDirectory.Name;
-                        directoryName = directoryName.Replace("_", "\0");
+                        // The ID before the first '_' gives way to "del", e.g. "57_0001_Title"
+                        // becomes "del_0001_Title", so no case ID finds the folder again.
+                        directoryName = directoryName.Split('_')[0];
 
-                        var newDirectoryDeletePath = currentDirectory.FullName;
-                        newDirectoryDeletePath = newDirectoryDeletePath.Replace(directoryName, "del");
+                        var newDirectoryDeletePath = currentDirectory.Parent.FullName + "\\del" + currentDirectory.Name.Substring(directoryName.Length);
 
                         currentDirectory.MoveTo(newDirectoryDeletePath);
                     }
@@ -484,11 +485,12 @@ namespace LexMobilis_Qwerty
         private void menuItem1_Click(object sender, EventArgs e)
         {
             // Sets every box directly. The focus-guarded parts of the check handlers skip these
-            // changes.
+            // changes, so a deleted suit locks its parties and notes here.
             this.ckbFiles.Checked = true;
             this.ckbLawSuit.Checked = true;
             this.ckbNotes.Checked = true;
             this.ckbRoles.Checked = true;
+            this.ckbRoles.Enabled = this.ckbNotes.Enabled = currentAction != lsOptionScreenAction.delete;
         }
 
         private void menuItem2_Click(object sender, EventArgs e)
@@ -497,6 +499,7 @@ namespace LexMobilis_Qwerty
             this.ckbLawSuit.Checked = false;
             this.ckbNotes.Checked = false;
             this.ckbRoles.Checked = false;
+            this.ckbRoles.Enabled = this.ckbNotes.Enabled = true;
         }
 
         protected override void Dispose(bool disposing)

@@ -285,6 +285,7 @@ namespace LexMobilis_Qwerty
 			this.cmbStatus.SelectedIndex = 2;
 			this.cmbSensitivity.SelectedIndex = 0;
 			this.txtNotes.Text = frm.getCurrentProcessBody();
+			frm.Dispose();
 
 			Cursor.Current = Cursors.Default;
 

@@ -87,6 +87,7 @@ namespace LexMobilis_Qwerty
             Graphics g = e.Graphics;
             Bitmap paramsImage = new Bitmap(Properties.Resources.Lex_Mobilis);
             g.DrawImage(paramsImage, 0, 0);
+            paramsImage.Dispose();
             ScreenManager.GetInstance();
         }
         #endregion
@@ -152,8 +153,9 @@ namespace LexMobilis_Qwerty
 
             n = (int)(0.65 * w);
 
-            g.DrawRectangle(new Pen(Color.White), x, y,  n, 16);
-            g.FillRectangle(new SolidBrush(Color.White), x, y, n * percentage / 100, 16);
+            g.DrawRectangle(Pens.White, x, y,  n, 16);
+            g.FillRectangle(Brushes.White, x, y, n * percentage / 100, 16);
+            g.Dispose();
         }
         #endregion
 

@@ -246,9 +246,9 @@ namespace Quavilor.LexMobilis.Utils
         /// <param name="id">Contact identifier.</param>
         public static void OpenOutlookContact(int id, bool allowEdit)
         {
-            // The contact is opened only when the collection's AllowEdit equals the caller's flag.
-            // A mismatch in either direction throws NotSupportedException.
-            if (outlookSession.Contacts.Items.AllowEdit == allowEdit)
+            // Asking to edit where the collection allows no editing throws NotSupportedException;
+            // any other call opens the contact.
+            if (!allowEdit || outlookSession.Contacts.Items.AllowEdit)
                 try
                 {
                     Contact contact = new Contact(new ItemId(id));

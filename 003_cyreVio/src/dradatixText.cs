@@ -36,6 +36,16 @@ namespace cyreVio
                                 break;
                         }
                         break;
+                    // Markup characters show as themselves, e.g. "a < b" becomes "a &lt; b".
+                    case '<':
+                        retorno = retorno + "&lt;";
+                        break;
+                    case '>':
+                        retorno = retorno + "&gt;";
+                        break;
+                    case '&':
+                        retorno = retorno + "&amp;";
+                        break;
                     default:
                         retorno += ch;
                         break;

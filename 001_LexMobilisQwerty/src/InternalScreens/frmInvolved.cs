@@ -77,6 +77,9 @@ namespace LexMobilis_Qwerty.InternalScreens
 					dataTb_involvedGrid.Rows.Add(new object[] { contactNameAux, roleList.ItemArray[1].ToString() });
 				}
 				this.dataTb_involvedGrid.DefaultView.AllowNew = false;
+				// Every entry may have been dropped above.
+				if (this.dataTb_involvedGrid.Rows.Count == 0)
+					this.mi_lm_Edit.Enabled = this.mi_lm_Remove.Enabled = false;
 			}
 
 			System.Windows.Forms.Cursor.Current = Cursors.Default;

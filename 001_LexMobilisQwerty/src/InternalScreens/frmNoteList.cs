@@ -183,7 +183,9 @@ namespace LexMobilis_Qwerty.InternalScreens
             if (txt_Note.Text.Trim() != "")
             {
                 Cursor.Current = Cursors.WaitCursor;
-                updateNote();
+                // A note that could not be stored stays in the box, still being edited.
+                if (!updateNote())
+                    return;
                 // setupFormViewList clears the text box, and fillUpDataGrid then shows the
                 // selected note again. Swapping these two calls would leave the box empty.
                 setupFormViewList();
@@ -318,12 +320,14 @@ namespace LexMobilis_Qwerty.InternalScreens
             }
             catch
             {
+                // No note is current, so Save and Cancel leave the selected note alone.
+                AppStateControl.GetInstance().CurrentNoteID = -1;
                 Cursor.Current = Cursors.Default;
                 Messages.dbErrorMessage();
             }
         }
 
-        private void updateNote()
+        private bool updateNote()
         {
             try
             {
@@ -333,7 +337,9 @@ namespace LexMobilis_Qwerty.InternalScreens
             {
                 Cursor.Current = Cursors.Default;
                 Messages.dbErrorMessage();
+                return false;
             }
+            return true;
         }
 
         private bool deleteNote()
