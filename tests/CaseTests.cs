@@ -183,6 +183,7 @@ public class CaseTests
             Assert.False(Ui.Field<CheckBox>(options, "ckbRoles").Enabled);
             Ui.Field<CheckBox>(options, "ckbFiles").Checked = false;
             Ui.Click(options, "mniConfirm_Click");
+            Ui.Active(Ui.Screen(ScreenManager.screenList.PROCESS_LIST_SCREEN));
         }, Ui.Answer(DialogResult.Yes), Ui.Answer(DialogResult.OK));
         Assert.Equal(0, Notes(id));
         Assert.False(Directory.Exists(Ui.CaseFolder(id, "D-2", "SemArquivos")));

@@ -93,7 +93,12 @@ static class Ui
                 for (int i = 0; i < 250 && desk.Visible && Form.ActiveForm != desk; i++)
                     Pump();
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != desk).ToList())
+                {
                     form.Hide();
+                    // Mono keeps a screen that lost the front while a box disabled it marked active,
+                    // and so raises no Activated when it comes back: none is active behind the desk.
+                    typeof(Form).GetField("is_active", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, false);
+                }
             }
         }));
         if (error != null)
