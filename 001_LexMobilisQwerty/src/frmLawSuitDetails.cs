@@ -177,8 +177,7 @@ namespace LexMobilis_Qwerty
                     return;
                 }
 
-                // The fields hold the saved row, so coming back to this screen keeps later edits.
-                currentID = AppStateControl.GetInstance().CurrentProcessID;
+                currentID = 0;
             }
         }
 
@@ -231,6 +230,8 @@ namespace LexMobilis_Qwerty
         private void mniSaveChanges_Click(object sender, EventArgs e)
         {
             saveLawSuitDetails();
+            // The screen stays on the case it holds, so coming back to it keeps later edits.
+            currentID = AppStateControl.GetInstance().CurrentProcessID;
         }
 
         private void frmLawSuitDetails_Activated(object sender, EventArgs e)
